@@ -212,7 +212,7 @@ public static class Program
     {
         TextMeshProUGUI number = new TextMeshProUGUI(), question = new TextMeshProUGUI(), answer1 = new TextMeshProUGUI(),
             answer2 = new TextMeshProUGUI(), answer3 = new TextMeshProUGUI(), answer4 = new TextMeshProUGUI();
-        GameObject card = new GameObject("Question", number, question, answer1, answer2, answer3, answer4, new Canvas(),
+        GameObject card = new GameObject("Question", new Canvas(),
             new Animator { events = { ["out"] = "DestroyQuestion" } },
             new QuestionUI { numberText = number, questionText = question, answer1Text = answer1, answer2Text = answer2, answer3Text = answer3, answer4Text = answer4 });
         return new[]

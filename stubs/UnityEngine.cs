@@ -138,29 +138,12 @@ namespace UnityEngine
         internal bool started;
 
         /// <summary>
-        /// Copies the object and its components. Fields that point at the original or its
-        /// components point at the copy's own.
+        /// Copies the object and its components, and runs the copy.
         /// </summary>
         public static GameObject Instantiate(GameObject original, Transform parent = null)
         {
             GameObject copy = new GameObject(original.name, original.components.Select(c => c.Copy()).ToArray());
-            copy.transform.localPosition = original.transform.localPosition;
             copy.transform.parent = parent;
-            foreach (Component part in copy.components)
-            {
-                foreach (FieldInfo field in part.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic))
-                {
-                    object value = field.GetValue(part);
-                    if (value == original)
-                    {
-                        field.SetValue(part, copy);
-                    }
-                    else if (value is Component own && own.gameObject == original)
-                    {
-                        field.SetValue(part, copy.components[original.components.IndexOf(own)]);
-                    }
-                }
-            }
             Engine.Add(copy);
             return copy;
         }
@@ -288,11 +271,9 @@ namespace UnityEngine
 
     public class WaitForSeconds
     {
-        public float seconds;
-
+        // Coroutines are not run, so the wait is never timed.
         public WaitForSeconds(float seconds)
         {
-            this.seconds = seconds;
         }
     }
 }
