@@ -180,7 +180,7 @@ public static class Program
     /// <summary>
     /// The newest question card; an answered one stays until the end of its frame.
     /// </summary>
-    static QuestionUI Card()
+    public static QuestionUI Card()
     {
         return Engine.objects.Select(o => o.GetComponent<QuestionUI>()).LastOrDefault(c => c != null);
     }
@@ -210,11 +210,15 @@ public static class Program
 
     static GameObject[] QuizScene()
     {
-        TextMeshProUGUI number = new TextMeshProUGUI(), question = new TextMeshProUGUI(), answer1 = new TextMeshProUGUI(),
-            answer2 = new TextMeshProUGUI(), answer3 = new TextMeshProUGUI(), answer4 = new TextMeshProUGUI();
-        GameObject card = new GameObject("Question", new Canvas(),
-            new Animator { events = { ["out"] = "DestroyQuestion" } },
-            new QuestionUI { numberText = number, questionText = question, answer1Text = answer1, answer2Text = answer2, answer3Text = answer3, answer4Text = answer4 });
+        GameObject card = new GameObject("Question", new Canvas(), new Animator { events = { ["out"] = "DestroyQuestion" } }, new QuestionUI
+        {
+            numberText = new TextMeshProUGUI(),
+            questionText = new TextMeshProUGUI(),
+            answer1Text = new TextMeshProUGUI(),
+            answer2Text = new TextMeshProUGUI(),
+            answer3Text = new TextMeshProUGUI(),
+            answer4Text = new TextMeshProUGUI()
+        });
         return new[]
         {
             Manager(new GameManager()),

@@ -38,7 +38,7 @@ public class QuizTests
 
     static string Scene => SceneManager.GetActiveScene().name;
     static QuestionManager Quiz => MonoBehaviour.FindFirstObjectByType<QuestionManager>();
-    static QuestionUI Card => Engine.objects.Select(o => o.GetComponent<QuestionUI>()).Last(c => c != null);
+    static QuestionUI Card => Program.Card();
 
     static void Play(string time, string increment, string decrement, params int[] topics)
     {
