@@ -70,14 +70,14 @@ public class GameManager : MonoBehaviour
     }
     
     /// <summary>
-    /// These are statics, so the values survive the scene load into the quiz. float.Parse throws on
-    /// empty or non-numeric text and follows the current culture's decimal separator.
+    /// These are statics, so the values survive the scene load into the quiz. A field that is empty or
+    /// not a number in the current culture keeps its earlier value, and the rest are still stored.
     /// </summary>
     public void UpdateValues()
     {
-        startingTime = float.Parse(startingTimeField.text);
-        increment = float.Parse(incrementField.text);
-        decrement = float.Parse(decrementField.text); 
+        startingTime = float.TryParse(startingTimeField.text, out float parsedStartingTime) ? parsedStartingTime : startingTime;
+        increment = float.TryParse(incrementField.text, out float parsedIncrement) ? parsedIncrement : increment;
+        decrement = float.TryParse(decrementField.text, out float parsedDecrement) ? parsedDecrement : decrement; 
         topics[0] = topic1Toggle.isOn;
         topics[1] = topic2Toggle.isOn;
         topics[2] = topic3Toggle.isOn;

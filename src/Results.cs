@@ -35,11 +35,11 @@ public class Results : MonoBehaviour
     void Start()
     {
         // The int is promoted to float before dividing. For example, 12 correct in 60 s gives 0.2,
-        // rounded to one decimal.
-        questionsPerSecond = Mathf.Round(QuestionManager.questionsCorrect / GameManager.startingTime * 10) / 10;
+        // rounded to one decimal. A starting time of 0 gives 0 rather than the NaN of 0/0.
+        questionsPerSecond = GameManager.startingTime == 0 ? 0 : Mathf.Round(QuestionManager.questionsCorrect / GameManager.startingTime * 10) / 10;
         // The float cast avoids integer division, which would give only 0 or 1. With no questions
-        // answered, 0/0 gives NaN.
-        correctMultiplier = Mathf.Round(QuestionManager.questionsCorrect / (float)QuestionManager.totalQuestions * 100) / 100;
+        // answered, the multiplier is 0 rather than the NaN of 0/0.
+        correctMultiplier = QuestionManager.totalQuestions == 0 ? 0 : Mathf.Round(QuestionManager.questionsCorrect / (float)QuestionManager.totalQuestions * 100) / 100;
         // A shorter starting time raises the multiplier, e.g. base 60 with 30 s gives 2.0. It is
         // capped at startingTimeClamp.
         startingTimeMultiplier = Mathf.Clamp(Mathf.Round(baseStartingTime / GameManager.startingTime * 10) / 10, 0, startingTimeClamp);

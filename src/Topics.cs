@@ -106,7 +106,7 @@ public class Topics
             "George Washington; 2;\r\n" +
             "What was the first established state in the United States?; New Jersey; Pennsylvania; Delaware; " +
             "Georgia; 3;\r\n" +
-            "Which president served 3 terms?; George Washington; Ulysses S Grant; James Monroe; Theodore Roosevelt; 4;\r\n" +
+            "Which president served 3 terms?; George Washington; Ulysses S Grant; James Monroe; Franklin D. Roosevelt; 4;\r\n" +
             "Who was the fourth president to be assassinated in the U.S?; John F. Kennedy; William McKinley; " +
             "James Garfield; Abraham Lincoln; 1;\r\n" +
             "What is the capital of the United States?; New York; Washington D.C.; California; Pennsylvania; 2;\r\n" +
@@ -117,7 +117,7 @@ public class Topics
             "The first ten amendments in the Constitution are called?; The Bill of Rights; The articles; The preamble; " +
             "The preface; 1;\r\n" +
             "Who makes federal laws in the U.S?; President; Congress; House of Representatives; Senate; 2;\r\n" +
-            "What year was the Statue of Liberty built?; 1920; 1921; 1924; 1939; 3;\r\n" +
+            "What year was the Statue of Liberty built?; 1920; 1921; 1886; 1939; 3;\r\n" +
             "What year was NATO founded?; 1916; 1910; 1934; 1949; 4;\r\n" +
             "How many branches of government are there?; 3; 5; 7; 2; 1",
             "  In tennis, what is the term for a score of 40-40?; Advantage; Deuce; Love; " +
@@ -135,7 +135,7 @@ public class Topics
             "Which country won the FIFA Women's World Cup in 2019?; United States; Germany; France; " +
             "Japan; 1;\r\nWhich of the following is NOT a scoring shot in cricket?; Six; Four; " +
             "Love; Single; 3;\r\nWhat is the term for a tied score in chess, where neither player " +
-            "wins?; Stalemate; Checkmate; Draw; Resignation; 1;" +
+            "wins?; Stalemate; Checkmate; Draw; Resignation; 3;" +
             "\r\nWho is often referred to as \"The Great One\" in ice hockey?; Sidney Crosby; Bobby Orr; " +
             "Tyler Seguin; Wayne Gretzky; 4;\r\nWhat is the term for a score of one stroke over par in " +
             "golf?; Eagle; Birdie; Bogey; Albatross; 3;\r\nIn which year did Michael Phelps win a record-breaking " +

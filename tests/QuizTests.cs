@@ -63,13 +63,12 @@ public class QuizTests
         Type("back");
         Play("20", "2", "3");
         Assert.Equal(100, Quiz.questions.Count);
-    }
 
-    [Fact]
-    public void PlayWithAnEmptyFieldStaysOnTheMenu()
-    {
-        Type("increment 1", "decrement 1", "play");
-        Assert.Equal("Menu", Scene);
+        // Empty fields keep their earlier values, and the rest are still stored.
+        Type("back", "increment 5", "topic 3", "play");
+        Assert.Equal("Quiz", Scene);
+        Assert.Equal((20f, 5f, 3f), (GameManager.startingTime, GameManager.increment, GameManager.decrement));
+        Assert.Equal(25, Quiz.questions.Count);
     }
 
     [Fact]
@@ -194,5 +193,8 @@ public class QuizTests
             Assert.All(new[] { q.answer1, q.answer2, q.answer3, q.answer4 }, a => Assert.Matches(@"^[^\r\n]+$", a));
             Assert.InRange(q.correctAnswer, 1, 4);
         }
+        string[] keys = Quiz.questions.Where(q => q.question.StartsWith("Which president served 3") || q.question.StartsWith("What year was the Statue")
+            || q.question.StartsWith("What is the term for a tied score in chess")).Select(q => new[] { q.answer1, q.answer2, q.answer3, q.answer4 }[q.correctAnswer - 1]).ToArray();
+        Assert.Equal(new[] { "Franklin D. Roosevelt", "1886", "Draw" }, keys);
     }
 }
